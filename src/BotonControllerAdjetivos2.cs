@@ -69,10 +69,9 @@ public class BotonControllerAdjetivos2 : MonoBehaviour, ITrackableEventHandler
                                     TrackableBehaviour.Status previousStatus,
                                     TrackableBehaviour.Status newStatus)
     {
-        // EXTENDED_TRACKED also counts, so the buttons stay up while the card is briefly out of
-        // view but still being extended-tracked.
-        if (newStatus == TrackableBehaviour.Status.TRACKED ||
-            newStatus == TrackableBehaviour.Status.EXTENDED_TRACKED)
+        // Only DETECTED and TRACKED show the buttons; EXTENDED_TRACKED hides them.
+        if (newStatus == TrackableBehaviour.Status.DETECTED ||
+            newStatus == TrackableBehaviour.Status.TRACKED)
         {
             mShowGUIButton = true;
         }

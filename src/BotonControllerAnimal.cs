@@ -63,9 +63,9 @@ public class BotonControllerAnimal : MonoBehaviour, ITrackableEventHandler
                                     TrackableBehaviour.Status previousStatus,
                                     TrackableBehaviour.Status newStatus)
     {
-        // Extended tracking keeps the buttons visible while the card is briefly out of view.
-        if (newStatus == TrackableBehaviour.Status.TRACKED ||
-            newStatus == TrackableBehaviour.Status.EXTENDED_TRACKED)
+        // Only DETECTED and TRACKED show the buttons; EXTENDED_TRACKED hides them.
+        if (newStatus == TrackableBehaviour.Status.DETECTED ||
+            newStatus == TrackableBehaviour.Status.TRACKED)
         {
             mShowGUIButton = true;
         }

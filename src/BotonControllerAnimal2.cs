@@ -64,10 +64,9 @@ public class BotonControllerAnimal2 : MonoBehaviour, ITrackableEventHandler
                                     TrackableBehaviour.Status previousStatus,
                                     TrackableBehaviour.Status newStatus)
     {
-        // EXTENDED_TRACKED counts as visible, so the buttons persist through short losses of
-        // sight.
-        if (newStatus == TrackableBehaviour.Status.TRACKED ||
-            newStatus == TrackableBehaviour.Status.EXTENDED_TRACKED)
+        // Only DETECTED and TRACKED show the buttons; EXTENDED_TRACKED hides them.
+        if (newStatus == TrackableBehaviour.Status.DETECTED ||
+            newStatus == TrackableBehaviour.Status.TRACKED)
         {
             mShowGUIButton = true;
         }

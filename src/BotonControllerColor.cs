@@ -65,9 +65,9 @@ public class BotonControllerColor : MonoBehaviour, ITrackableEventHandler
                                     TrackableBehaviour.Status previousStatus,
                                     TrackableBehaviour.Status newStatus)
     {
-        // Buttons remain while the card is extended-tracked, not just when it is directly tracked.
-        if (newStatus == TrackableBehaviour.Status.TRACKED ||
-            newStatus == TrackableBehaviour.Status.EXTENDED_TRACKED)
+        // Only DETECTED and TRACKED show the buttons; EXTENDED_TRACKED hides them.
+        if (newStatus == TrackableBehaviour.Status.DETECTED ||
+            newStatus == TrackableBehaviour.Status.TRACKED)
         {
             mShowGUIButton = true;
         }

@@ -72,9 +72,9 @@ public class BotonControllerColor2 : MonoBehaviour, ITrackableEventHandler
                                     TrackableBehaviour.Status previousStatus,
                                     TrackableBehaviour.Status newStatus)
     {
-        // Extended tracking keeps the buttons shown while the card is briefly not directly seen.
-        if (newStatus == TrackableBehaviour.Status.TRACKED ||
-            newStatus == TrackableBehaviour.Status.EXTENDED_TRACKED)
+        // Only DETECTED and TRACKED show the buttons; EXTENDED_TRACKED hides them.
+        if (newStatus == TrackableBehaviour.Status.DETECTED ||
+            newStatus == TrackableBehaviour.Status.TRACKED)
         {
             mShowGUIButton = true;
         }

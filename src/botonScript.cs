@@ -69,14 +69,13 @@ public class botonScript : MonoBehaviour, ITrackableEventHandler
 			GUI.contentColor = Color.red;
 			
 			
-			// "Video 1" activates the child named video3, and "Video 3" activates the one named
-			// video1.
+			// Each button activates the child of its own number and hides the other two.
 			if (GUI.Button(mButtonRect, "Video 1"))
 			{
 				Debug.Log ("HizoClick");
-				model_3.SetActive(true);
+				model_3.SetActive(false);
 				model_2.gameObject.SetActive(false);
-				model_1.gameObject.SetActive(false);
+				model_1.gameObject.SetActive(true);
 			}
 			
 			
@@ -93,8 +92,8 @@ public class botonScript : MonoBehaviour, ITrackableEventHandler
 			
 			else if (GUI.Button(mButtonRect3, "Video 3"))
 			 {
-			model_1.gameObject.SetActive(true);
-			model_3.SetActive(false);
+			model_1.gameObject.SetActive(false);
+			model_3.SetActive(true);
 			model_2.gameObject.SetActive(false);	
 			 }
 
