@@ -115,7 +115,11 @@ public class Host
                 PlayerLoop.Key(key, false);
                 break;
             case "call":
-                return args.Length == 2 && target ? Call(target, args[1]) : NoObject(rest);
+                if (args.Length != 2)
+                {
+                    return "usage: call OBJECT METHOD";
+                }
+                return target ? Call(target, args[1]) : NoObject(args[0]);
             case "frames":
                 int count;
                 float seconds;
