@@ -17,22 +17,29 @@ public class BotonControlFamilia2 : MonoBehaviour, Vuforia.ITrackableEventHandle
     private bool mShowGUIButton = false;
 
     // Posición y tamaño para el botón o el texto en pantalla
-    private Rect mLabel = new Rect(Screen.width / 2 - 150, 30, 300, 30);
+    private Rect mLabel;
     /// <summary>
-    /// These are evaluated once when the component is created, using the screen size at that
+    /// These are evaluated once in Start, using the screen size at that
     /// moment. The x works out to 10 for any width. Rows sit 70 px apart, leaving 40 px between 30
     /// px buttons. At width 1280 the label starts at x 490.
     /// </summary>
-    private Rect mButtonNumeroAbuelo = new Rect(Screen.width - (Screen.width - 10), 30, 150, 30);
-    private Rect mButtonNumeroAbuela = new Rect(Screen.width - (Screen.width - 10), 100, 150, 30);
-    private Rect mButtonNumeroTio = new Rect(Screen.width - (Screen.width - 10), 170, 150, 30);
-    private Rect mButtonNumeroTia = new Rect(Screen.width - (Screen.width - 10), 240, 150, 30);
-    private Rect mButtonNumeroPrimo = new Rect(Screen.width - (Screen.width - 10), 310, 150, 30);
-    private Rect mButtonNumeroPrima = new Rect(Screen.width - (Screen.width - 10), 380, 150, 30);
+    private Rect mButtonNumeroAbuelo;
+    private Rect mButtonNumeroAbuela;
+    private Rect mButtonNumeroTio;
+    private Rect mButtonNumeroTia;
+    private Rect mButtonNumeroPrimo;
+    private Rect mButtonNumeroPrima;
 
 
     void Start()
     {
+        mLabel = new Rect(Screen.width / 2 - 150, 30, 300, 30);
+        mButtonNumeroAbuelo = new Rect(Screen.width - (Screen.width - 10), 30, 150, 30);
+        mButtonNumeroAbuela = new Rect(Screen.width - (Screen.width - 10), 100, 150, 30);
+        mButtonNumeroTio = new Rect(Screen.width - (Screen.width - 10), 170, 150, 30);
+        mButtonNumeroTia = new Rect(Screen.width - (Screen.width - 10), 240, 150, 30);
+        mButtonNumeroPrimo = new Rect(Screen.width - (Screen.width - 10), 310, 150, 30);
+        mButtonNumeroPrima = new Rect(Screen.width - (Screen.width - 10), 380, 150, 30);
         // inicialización boiler plate code para obtener la posición del objeto sobre el Marker
         mTrackableBehaviour = GetComponent<Vuforia.TrackableBehaviour>();
         // Without a TrackableBehaviour on this object no handler is registered, the flag stays

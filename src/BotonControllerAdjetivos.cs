@@ -16,21 +16,27 @@ public class BotonControllerAdjetivos : MonoBehaviour, Vuforia.ITrackableEventHa
 	private bool mShowGUIButton = false;
 	
 	// Posición y tamaño para el botón o el texto en pantalla
-	private Rect mLabel = new Rect(Screen.width/2 - 150, 30, 300, 30);
+	private Rect mLabel;
 	/// <summary>
-	/// Evaluated once at creation with the screen size at that moment. The x is 10 for any width;
+	/// Evaluated once in Start with the screen size at that moment. The x is 10 for any width;
 	/// rows are 70 px apart, leaving 40 px between 30 px buttons.
 	/// </summary>
-	private Rect mButtonNumeroBonito = new Rect(Screen.width - (Screen.width-10), 30, 150, 30);
-	private Rect mButtonNumeroFeo = new Rect(Screen.width - (Screen.width - 10), 100, 150, 30);
+	private Rect mButtonNumeroBonito;
+	private Rect mButtonNumeroFeo;
 	
-	private Rect mButtonNumeroPequeno = new Rect(Screen.width - (Screen.width - 10), 170, 150, 30);
-	private Rect mButtonNumeroSucio = new Rect(Screen.width - (Screen.width - 10), 240, 150, 30);
+	private Rect mButtonNumeroPequeno;
+	private Rect mButtonNumeroSucio;
 	
-	private Rect mButtonNumeroGrande = new Rect(Screen.width - (Screen.width - 10), 310, 150, 30);
+	private Rect mButtonNumeroGrande;
 
 	void Start () 
 	{
+		mLabel = new Rect(Screen.width/2 - 150, 30, 300, 30);
+		mButtonNumeroBonito = new Rect(Screen.width - (Screen.width-10), 30, 150, 30);
+		mButtonNumeroFeo = new Rect(Screen.width - (Screen.width - 10), 100, 150, 30);
+		mButtonNumeroPequeno = new Rect(Screen.width - (Screen.width - 10), 170, 150, 30);
+		mButtonNumeroSucio = new Rect(Screen.width - (Screen.width - 10), 240, 150, 30);
+		mButtonNumeroGrande = new Rect(Screen.width - (Screen.width - 10), 310, 150, 30);
 		// inicialización boiler plate code para obtener la posición del objeto sobre el Marker
 		mTrackableBehaviour = GetComponent<Vuforia.TrackableBehaviour>();
 		// Without a TrackableBehaviour here the flag never becomes true, so no buttons appear.

@@ -15,25 +15,31 @@ public class BotonControllerAdjetivos2 : MonoBehaviour, ITrackableEventHandler
     TrackableBehaviour mTrackableBehaviour;
     bool mShowGUIButton;
     /// <summary>
-    /// Field initialisers read Screen.width once, when the component is created, so a later resize
+    /// Start reads Screen.width once, so a later resize
     /// or rotation does not move the label or buttons.
     /// </summary>
-    Rect mLabel = new Rect(Screen.width / 2-150, 30, 300, 30);
+    Rect mLabel;
     /// <summary>
     /// Screen.width - (Screen.width - 10) is always 10, so every button sits 10 pixels from the
     /// left edge regardless of screen size.
     /// </summary>
-    Rect mButtonNumeroLimpio = new Rect((Screen.width - (Screen.width - 10)), 30, 150, 30);
+    Rect mButtonNumeroLimpio;
     /// <summary>
     /// Buttons are spaced 70 pixels apart: rows start at 30, 100, 170, 240 and 310, each 30 high.
     /// </summary>
-    Rect mButtonNumeroDificil = new Rect((Screen.width - (Screen.width - 10)), 100, 150, 30);
-    Rect mButtonNumeroFacil = new Rect((Screen.width - (Screen.width - 10)), 170, 150, 30);
-    Rect mButtonNumeroCaro = new Rect((Screen.width - (Screen.width - 10)), 240, 150, 30);
-    Rect mButtonNumeroBarato = new Rect((Screen.width - (Screen.width - 10)), 310, 150, 30);
+    Rect mButtonNumeroDificil;
+    Rect mButtonNumeroFacil;
+    Rect mButtonNumeroCaro;
+    Rect mButtonNumeroBarato;
 
     void Start()
     {
+        mLabel = new Rect(Screen.width / 2-150, 30, 300, 30);
+        mButtonNumeroLimpio = new Rect((Screen.width - (Screen.width - 10)), 30, 150, 30);
+        mButtonNumeroDificil = new Rect((Screen.width - (Screen.width - 10)), 100, 150, 30);
+        mButtonNumeroFacil = new Rect((Screen.width - (Screen.width - 10)), 170, 150, 30);
+        mButtonNumeroCaro = new Rect((Screen.width - (Screen.width - 10)), 240, 150, 30);
+        mButtonNumeroBarato = new Rect((Screen.width - (Screen.width - 10)), 310, 150, 30);
         mTrackableBehaviour = GetComponent<TrackableBehaviour>();
         if (mTrackableBehaviour)
         {

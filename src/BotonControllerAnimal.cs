@@ -17,18 +17,24 @@ public class BotonControllerAnimal : MonoBehaviour, ITrackableEventHandler
     /// Unlike the sibling controllers, the label starts 10 pixels left of centre rather than 150,
     /// so its 300-pixel width extends mostly to the right.
     /// </summary>
-    Rect mLabel = new Rect(Screen.width / 2-10, 30, 300, 30);
+    Rect mLabel;
     /// <summary>
     /// Screen.width - (Screen.width - 10) is always 10; rows are at y 30, 100, 170, 240 and 310.
     /// </summary>
-    Rect mButtonNumeroGato = new Rect((Screen.width - (Screen.width - 10)), 30, 150, 30);
-    Rect mButtonNumeroPerro = new Rect((Screen.width - (Screen.width - 10)), 100, 150, 30);
-    Rect mButtonNumeroCerdo = new Rect((Screen.width - (Screen.width - 10)), 170, 150, 30);
-    Rect mButtonNumeroCaballo = new Rect((Screen.width - (Screen.width - 10)), 240, 150, 30);
-    Rect mButtonNumeroConejo = new Rect((Screen.width - (Screen.width - 10)), 310, 150, 30);
+    Rect mButtonNumeroGato;
+    Rect mButtonNumeroPerro;
+    Rect mButtonNumeroCerdo;
+    Rect mButtonNumeroCaballo;
+    Rect mButtonNumeroConejo;
 
     void Start()
     {
+        mLabel = new Rect(Screen.width / 2-10, 30, 300, 30);
+        mButtonNumeroGato = new Rect((Screen.width - (Screen.width - 10)), 30, 150, 30);
+        mButtonNumeroPerro = new Rect((Screen.width - (Screen.width - 10)), 100, 150, 30);
+        mButtonNumeroCerdo = new Rect((Screen.width - (Screen.width - 10)), 170, 150, 30);
+        mButtonNumeroCaballo = new Rect((Screen.width - (Screen.width - 10)), 240, 150, 30);
+        mButtonNumeroConejo = new Rect((Screen.width - (Screen.width - 10)), 310, 150, 30);
         mTrackableBehaviour = GetComponent<TrackableBehaviour>();
         if (mTrackableBehaviour)
         {

@@ -15,21 +15,27 @@ public class BotonControllerAnimal2 : MonoBehaviour, ITrackableEventHandler
     TrackableBehaviour mTrackableBehaviour;
     bool mShowGUIButton;
     /// <summary>
-    /// Screen.width is read once here, so rotation afterwards does not move the centred 300-pixel
+    /// Screen.width is read once in Start, so rotation afterwards does not move the centred 300-pixel
     /// label.
     /// </summary>
-    Rect mLabel = new Rect(Screen.width / 2-150, 30, 300, 30);
+    Rect mLabel;
     /// <summary>
     /// The x position always works out to 10; rows are at y 30, 100, 170, 240 and 310.
     /// </summary>
-    Rect mButtonNumeroVaca = new Rect((Screen.width - (Screen.width - 10)), 30, 150, 30);
-    Rect mButtonNumeroPez = new Rect((Screen.width - (Screen.width - 10)), 100, 150, 30);
-    Rect mButtonNumeroPaloma = new Rect((Screen.width - (Screen.width - 10)), 170, 150, 30);
-    Rect mButtonNumeroRaton = new Rect((Screen.width - (Screen.width - 10)), 240, 150, 30);
-    Rect mButtonNumeroLeon = new Rect((Screen.width - (Screen.width - 10)), 310, 150, 30);
+    Rect mButtonNumeroVaca;
+    Rect mButtonNumeroPez;
+    Rect mButtonNumeroPaloma;
+    Rect mButtonNumeroRaton;
+    Rect mButtonNumeroLeon;
 
     void Start()
     {
+        mLabel = new Rect(Screen.width / 2-150, 30, 300, 30);
+        mButtonNumeroVaca = new Rect((Screen.width - (Screen.width - 10)), 30, 150, 30);
+        mButtonNumeroPez = new Rect((Screen.width - (Screen.width - 10)), 100, 150, 30);
+        mButtonNumeroPaloma = new Rect((Screen.width - (Screen.width - 10)), 170, 150, 30);
+        mButtonNumeroRaton = new Rect((Screen.width - (Screen.width - 10)), 240, 150, 30);
+        mButtonNumeroLeon = new Rect((Screen.width - (Screen.width - 10)), 310, 150, 30);
         mTrackableBehaviour = GetComponent<TrackableBehaviour>();
         if (mTrackableBehaviour)
         {

@@ -14,24 +14,30 @@ public class BotonControllerColor : MonoBehaviour, ITrackableEventHandler
     TrackableBehaviour mTrackableBehaviour;
     bool mShowGUIButton;
     /// <summary>
-    /// Centred using Screen.width at creation: with a width of 1080, x = 390 and the label spans
+    /// Centred using Screen.width in Start: with a width of 1080, x = 390 and the label spans
     /// 390 to 690.
     /// </summary>
-    Rect mLabel = new Rect(Screen.width / 2-150, 30, 300, 30);
+    Rect mLabel;
     /// <summary>
     /// (Screen.width - (Screen.width - 10)) is always 10, so the column is fixed to the left edge.
     /// </summary>
-    Rect mButtonNumeroAmarillo = new Rect((Screen.width - (Screen.width - 10)), 30, 150, 30);
+    Rect mButtonNumeroAmarillo;
     /// <summary>
     /// Each button is 30 high with 70-pixel steps, leaving 40-pixel gaps between rows.
     /// </summary>
-    Rect mButtonNumeroAzul = new Rect((Screen.width - (Screen.width - 10)), 100, 150, 30);
-    Rect mButtonNumeroVerde = new Rect((Screen.width - (Screen.width - 10)), 170, 150, 30);
-    Rect mButtonNumeroRojo = new Rect((Screen.width - (Screen.width - 10)), 240, 150, 30);
-    Rect mButtonNumeroNaranja = new Rect((Screen.width - (Screen.width - 10)), 310, 150, 30);
+    Rect mButtonNumeroAzul;
+    Rect mButtonNumeroVerde;
+    Rect mButtonNumeroRojo;
+    Rect mButtonNumeroNaranja;
 
     void Start()
     {
+        mLabel = new Rect(Screen.width / 2-150, 30, 300, 30);
+        mButtonNumeroAmarillo = new Rect((Screen.width - (Screen.width - 10)), 30, 150, 30);
+        mButtonNumeroAzul = new Rect((Screen.width - (Screen.width - 10)), 100, 150, 30);
+        mButtonNumeroVerde = new Rect((Screen.width - (Screen.width - 10)), 170, 150, 30);
+        mButtonNumeroRojo = new Rect((Screen.width - (Screen.width - 10)), 240, 150, 30);
+        mButtonNumeroNaranja = new Rect((Screen.width - (Screen.width - 10)), 310, 150, 30);
         mTrackableBehaviour = GetComponent<TrackableBehaviour>();
         if (mTrackableBehaviour)
         {

@@ -16,26 +16,33 @@ public class BotonControllerColor2 : MonoBehaviour, ITrackableEventHandler
     TrackableBehaviour mTrackableBehaviour;
     bool mShowGUIButton;
     /// <summary>
-    /// With Screen.width read at creation, a 1920-wide screen gives x = 810, centring the 300-pixel
+    /// With Screen.width read in Start, a 1920-wide screen gives x = 810, centring the 300-pixel
     /// label.
     /// </summary>
-    Rect mLabel = new Rect(Screen.width / 2-150, 30, 300, 30);
+    Rect mLabel;
     /// <summary>
     /// The x expression is always 10; six rows sit at y 30, 100, 170, 240, 310 and 380.
     /// </summary>
-    Rect mButtonNumeroBlanco = new Rect((Screen.width - (Screen.width - 10)), 30, 150, 30);
-    Rect mButtonNumeroNegro = new Rect((Screen.width - (Screen.width - 10)), 100, 150, 30);
-    Rect mButtonNumeroCafe = new Rect((Screen.width - (Screen.width - 10)), 170, 150, 30);
-    Rect mButtonNumeroGris = new Rect((Screen.width - (Screen.width - 10)), 240, 150, 30);
-    Rect mButtonNumeroMorado = new Rect((Screen.width - (Screen.width - 10)), 310, 150, 30);
+    Rect mButtonNumeroBlanco;
+    Rect mButtonNumeroNegro;
+    Rect mButtonNumeroCafe;
+    Rect mButtonNumeroGris;
+    Rect mButtonNumeroMorado;
     /// <summary>
     /// The sixth row ends at y 410, so on screens shorter than that the last button is partly off
     /// screen.
     /// </summary>
-    Rect mButtonNumeroRosado = new Rect((Screen.width - (Screen.width - 10)), 380, 150, 30);
+    Rect mButtonNumeroRosado;
 
     void Start()
     {
+        mLabel = new Rect(Screen.width / 2-150, 30, 300, 30);
+        mButtonNumeroBlanco = new Rect((Screen.width - (Screen.width - 10)), 30, 150, 30);
+        mButtonNumeroNegro = new Rect((Screen.width - (Screen.width - 10)), 100, 150, 30);
+        mButtonNumeroCafe = new Rect((Screen.width - (Screen.width - 10)), 170, 150, 30);
+        mButtonNumeroGris = new Rect((Screen.width - (Screen.width - 10)), 240, 150, 30);
+        mButtonNumeroMorado = new Rect((Screen.width - (Screen.width - 10)), 310, 150, 30);
+        mButtonNumeroRosado = new Rect((Screen.width - (Screen.width - 10)), 380, 150, 30);
         mTrackableBehaviour = GetComponent<TrackableBehaviour>();
         if (mTrackableBehaviour)
         {

@@ -15,22 +15,28 @@ public class BotonControllerComida2 : MonoBehaviour, ITrackableEventHandler
     private bool mShowGUIButton = false;
 
     /// <summary>
-    /// Field initialisers read Screen.width once when the component is created, so a later resize
+    /// Start reads Screen.width once, so a later resize
     /// or rotation does not move the label or buttons.
     /// </summary>
-    Rect mLabel = new Rect(Screen.width / 2 - 150, 30, 300, 30);
+    Rect mLabel;
     /// <summary>
     /// Screen.width - (Screen.width - 10) is always 10, so every button sits 10 px from the left
     /// edge whatever the screen width; rows are 70 px apart.
     /// </summary>
-    Rect mButtonNumeroHambre = new Rect(Screen.width - (Screen.width - 10), 30, 150, 30);
-    Rect mButtonNumeroVerduras = new Rect(Screen.width - (Screen.width - 10), 100, 150, 30);
-    Rect mButtonNumeroFruta = new Rect(Screen.width - (Screen.width - 10), 170, 150, 30);
-    Rect mButtonNumeroPollo = new Rect(Screen.width - (Screen.width - 10), 240, 150, 30);
-    Rect mButtonNumeroCarne = new Rect(Screen.width - (Screen.width - 10), 310, 150, 30);
+    Rect mButtonNumeroHambre;
+    Rect mButtonNumeroVerduras;
+    Rect mButtonNumeroFruta;
+    Rect mButtonNumeroPollo;
+    Rect mButtonNumeroCarne;
 
     void Start()
     {
+        mLabel = new Rect(Screen.width / 2 - 150, 30, 300, 30);
+        mButtonNumeroHambre = new Rect(Screen.width - (Screen.width - 10), 30, 150, 30);
+        mButtonNumeroVerduras = new Rect(Screen.width - (Screen.width - 10), 100, 150, 30);
+        mButtonNumeroFruta = new Rect(Screen.width - (Screen.width - 10), 170, 150, 30);
+        mButtonNumeroPollo = new Rect(Screen.width - (Screen.width - 10), 240, 150, 30);
+        mButtonNumeroCarne = new Rect(Screen.width - (Screen.width - 10), 310, 150, 30);
         mTrackableBehaviour = GetComponent<TrackableBehaviour>();
         if (mTrackableBehaviour)
         {

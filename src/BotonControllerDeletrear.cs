@@ -14,20 +14,25 @@ public class BotonControllerDeletrear : MonoBehaviour, ITrackableEventHandler
     private bool mShowGUIButton = false;
 
     /// <summary>
-    /// Rects are fixed when the component is created; the label is centred on the screen width at
+    /// Rects are fixed in Start; the label is centred on the screen width at
     /// that moment.
     /// </summary>
-    Rect mLabel = new Rect(Screen.width / 2  - 150, 30, 300, 30);
+    Rect mLabel;
     /// <summary>
     /// The x expression always comes to 10, so the four buttons stack at y 30, 100, 170 and 240.
     /// </summary>
-    Rect mButtonNumeroEstudiante = new Rect(Screen.width - (Screen.width- 10), 30, 150, 30);
-    Rect mButtonNumeroUniversidad = new Rect(Screen.width - (Screen.width - 10), 100, 150, 30);
-    Rect mButtonNumeroCiudad = new Rect(Screen.width - (Screen.width - 10), 170, 150, 30);
-    Rect mButtonNumeroComunicacion = new Rect(Screen.width - (Screen.width - 10), 240, 150, 30);
+    Rect mButtonNumeroEstudiante;
+    Rect mButtonNumeroUniversidad;
+    Rect mButtonNumeroCiudad;
+    Rect mButtonNumeroComunicacion;
 
     void Start()
     {
+        mLabel = new Rect(Screen.width / 2  - 150, 30, 300, 30);
+        mButtonNumeroEstudiante = new Rect(Screen.width - (Screen.width- 10), 30, 150, 30);
+        mButtonNumeroUniversidad = new Rect(Screen.width - (Screen.width - 10), 100, 150, 30);
+        mButtonNumeroCiudad = new Rect(Screen.width - (Screen.width - 10), 170, 150, 30);
+        mButtonNumeroComunicacion = new Rect(Screen.width - (Screen.width - 10), 240, 150, 30);
         mTrackableBehaviour = GetComponent<TrackableBehaviour>();
         if (mTrackableBehaviour)
         {

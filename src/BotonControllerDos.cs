@@ -14,15 +14,17 @@ public class BotonControllerDos : MonoBehaviour, ITrackableEventHandler
     private TrackableBehaviour mTrackableBehaviour;
     private bool mShowGUIButton = false;
 
-    Rect mLabel = new Rect(Screen.width / 2  - 150, 30, 300, 30);
+    Rect mLabel;
     /// <summary>
     /// The x value is always 20; this button is 120x40, unlike the 150x30 buttons on the word
     /// cards.
     /// </summary>
-    Rect mButtonNumero20 = new Rect(Screen.width - (Screen.width - 20), 30, 120, 40);
+    Rect mButtonNumero20;
 
     void Start()
     {
+        mLabel = new Rect(Screen.width / 2  - 150, 30, 300, 30);
+        mButtonNumero20 = new Rect(Screen.width - (Screen.width - 20), 30, 120, 40);
         mTrackableBehaviour = GetComponent<TrackableBehaviour>();
         if (mTrackableBehaviour)
         {

@@ -14,22 +14,28 @@ public class BotonControllerEmocion : MonoBehaviour, ITrackableEventHandler
     private bool mShowGUIButton = false;
 
     /// <summary>
-    /// Screen.width is read once when the component is created, so rotating the device does not
+    /// Screen.width is read once in Start, so rotating the device does not
     /// move the label or buttons.
     /// </summary>
-    Rect mLabel = new Rect(Screen.width / 2 -150, 30, 300, 30);
+    Rect mLabel;
     /// <summary>
     /// Screen.width - (Screen.width - 10) always comes to 10; buttons stack down the left edge, 70
     /// px apart.
     /// </summary>
-    Rect mButtonNumeroFeliz = new Rect(Screen.width - (Screen.width - 10), 30, 150, 30);
-    Rect mButtonNumeroTriste = new Rect(Screen.width - (Screen.width - 10), 100, 150, 30);
-    Rect mButtonNumeroCansado = new Rect(Screen.width - (Screen.width - 10), 170, 150, 30);
-    Rect mButtonNumeroAsustado = new Rect(Screen.width - (Screen.width - 10), 240, 150, 30);
-    Rect mButtonNumeroAburrido = new Rect(Screen.width - (Screen.width - 10), 310, 150, 30);
+    Rect mButtonNumeroFeliz;
+    Rect mButtonNumeroTriste;
+    Rect mButtonNumeroCansado;
+    Rect mButtonNumeroAsustado;
+    Rect mButtonNumeroAburrido;
 
     void Start()
     {
+        mLabel = new Rect(Screen.width / 2 -150, 30, 300, 30);
+        mButtonNumeroFeliz = new Rect(Screen.width - (Screen.width - 10), 30, 150, 30);
+        mButtonNumeroTriste = new Rect(Screen.width - (Screen.width - 10), 100, 150, 30);
+        mButtonNumeroCansado = new Rect(Screen.width - (Screen.width - 10), 170, 150, 30);
+        mButtonNumeroAsustado = new Rect(Screen.width - (Screen.width - 10), 240, 150, 30);
+        mButtonNumeroAburrido = new Rect(Screen.width - (Screen.width - 10), 310, 150, 30);
         mTrackableBehaviour = GetComponent<TrackableBehaviour>();
         if (mTrackableBehaviour)
         {

@@ -14,21 +14,27 @@ public class BotonControllerEmocion2 : MonoBehaviour, ITrackableEventHandler
     private bool mShowGUIButton = false;
 
     /// <summary>
-    /// Positions are fixed at creation from Screen.width at that time.
+    /// Positions are fixed in Start from Screen.width at that time.
     /// </summary>
-    Rect mLabel = new Rect(Screen.width / 2 -150, 30, 300, 30);
+    Rect mLabel;
     /// <summary>
     /// The x expression is always 10; the buttons run Enamorado, Enojado, Deprimido, Miedo,
     /// Sorpresa from y 30 to 310.
     /// </summary>
-    Rect mButtonNumeroEnamorado = new Rect(Screen.width - (Screen.width - 10), 30, 150, 30);
-    Rect mButtonNumeroEnojado = new Rect(Screen.width - (Screen.width - 10), 100, 150, 30);
-    Rect mButtonNumeroDeprimido = new Rect(Screen.width - (Screen.width - 10), 170, 150, 30);
-    Rect mButtonNumeroMiedo = new Rect(Screen.width - (Screen.width - 10), 240, 150, 30);
-    Rect mButtonNumeroSorpresa = new Rect(Screen.width - (Screen.width - 10), 310, 150, 30);
+    Rect mButtonNumeroEnamorado;
+    Rect mButtonNumeroEnojado;
+    Rect mButtonNumeroDeprimido;
+    Rect mButtonNumeroMiedo;
+    Rect mButtonNumeroSorpresa;
 
     void Start()
     {
+        mLabel = new Rect(Screen.width / 2 -150, 30, 300, 30);
+        mButtonNumeroEnamorado = new Rect(Screen.width - (Screen.width - 10), 30, 150, 30);
+        mButtonNumeroEnojado = new Rect(Screen.width - (Screen.width - 10), 100, 150, 30);
+        mButtonNumeroDeprimido = new Rect(Screen.width - (Screen.width - 10), 170, 150, 30);
+        mButtonNumeroMiedo = new Rect(Screen.width - (Screen.width - 10), 240, 150, 30);
+        mButtonNumeroSorpresa = new Rect(Screen.width - (Screen.width - 10), 310, 150, 30);
         mTrackableBehaviour = GetComponent<TrackableBehaviour>();
         if (mTrackableBehaviour)
         {

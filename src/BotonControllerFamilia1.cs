@@ -14,22 +14,29 @@ public class BotonControllerFamilia1 : MonoBehaviour, ITrackableEventHandler
     private bool mShowGUIButton = false;
 
     /// <summary>
-    /// Rects are computed once from Screen.width when the component is created.
+    /// Rects are computed once from Screen.width in Start.
     /// </summary>
-    Rect mLabel = new Rect(Screen.width / 2 -150, 30, 300, 30);
+    Rect mLabel;
     /// <summary>
     /// The x value is always 10. Papa's rect sits at y 30 above Mama's at 100, but the Mama button
     /// is drawn first.
     /// </summary>
-    Rect mButtonNumeroPapa = new Rect(Screen.width - (Screen.width - 10), 30, 150, 30);
-    Rect mButtonNumeroMama = new Rect(Screen.width - (Screen.width - 10), 100, 150, 30);
-    Rect mButtonNumeroHermano = new Rect(Screen.width - (Screen.width - 10), 170, 150, 30);
-    Rect mButtonNumeroHermana = new Rect(Screen.width - (Screen.width - 10), 240, 150, 30);
-    Rect mButtonNumeroHijo = new Rect(Screen.width - (Screen.width - 10), 310, 150, 30);
-    Rect mButtonNumeroHija = new Rect(Screen.width - (Screen.width - 10), 380, 150, 30);
+    Rect mButtonNumeroPapa;
+    Rect mButtonNumeroMama;
+    Rect mButtonNumeroHermano;
+    Rect mButtonNumeroHermana;
+    Rect mButtonNumeroHijo;
+    Rect mButtonNumeroHija;
 
     void Start()
     {
+        mLabel = new Rect(Screen.width / 2 -150, 30, 300, 30);
+        mButtonNumeroPapa = new Rect(Screen.width - (Screen.width - 10), 30, 150, 30);
+        mButtonNumeroMama = new Rect(Screen.width - (Screen.width - 10), 100, 150, 30);
+        mButtonNumeroHermano = new Rect(Screen.width - (Screen.width - 10), 170, 150, 30);
+        mButtonNumeroHermana = new Rect(Screen.width - (Screen.width - 10), 240, 150, 30);
+        mButtonNumeroHijo = new Rect(Screen.width - (Screen.width - 10), 310, 150, 30);
+        mButtonNumeroHija = new Rect(Screen.width - (Screen.width - 10), 380, 150, 30);
         mTrackableBehaviour = GetComponent<TrackableBehaviour>();
         if (mTrackableBehaviour)
         {

@@ -12,33 +12,44 @@ public class BotonControllerNumero1 : MonoBehaviour, ITrackableEventHandler
      private bool mShowGUIButton;
 
      /// <summary>
-     /// Field initializers read Screen.width once, when the component is created, so a later resize
+     /// Start reads Screen.width once, so a later resize
      /// or rotation does not move the label. On a 1080-wide screen the label starts at 390 and is
      /// centred.
      /// </summary>
-     private Rect mLabel = new Rect(Screen.width / 2 -150, 30, 300, 30); // The position of the label
+     private Rect mLabel; // The position of the label
      /// <summary>
      /// Screen.width - (Screen.width - 10) is always 10, so every button sits 10 pixels from the
      /// left edge whatever the screen width.
      /// </summary>
-     private Rect mButtonNumero10 = new Rect(Screen.width - (Screen.width -10), 30, 120, 40); // The position of the button
-     private Rect mButtonNumero11 = new Rect(Screen.width - (Screen.width -10), 80, 120, 40); // The position of the button
-     private Rect mButtonNumero12 = new Rect(Screen.width - (Screen.width -10), 130, 120, 40); // The position of the button
-     private Rect mButtonNumero13 = new Rect(Screen.width - (Screen.width -10), 180, 120, 40); // The position of the button
-     private Rect mButtonNumero14 = new Rect(Screen.width - (Screen.width -10), 230, 120, 40); // The position of the button
-     private Rect mButtonNumero15 = new Rect(Screen.width - (Screen.width -10), 280, 120, 40); // The position of the button
-     private Rect mButtonNumero16 = new Rect(Screen.width - (Screen.width -10), 330, 120, 40); // The position of the button
-     private Rect mButtonNumero17 = new Rect(Screen.width - (Screen.width -10), 380, 120, 40); // The position of the button
-     private Rect mButtonNumero18 = new Rect(Screen.width - (Screen.width -10), 430, 120, 40); // The position of the button
+     private Rect mButtonNumero10; // The position of the button
+     private Rect mButtonNumero11; // The position of the button
+     private Rect mButtonNumero12; // The position of the button
+     private Rect mButtonNumero13; // The position of the button
+     private Rect mButtonNumero14; // The position of the button
+     private Rect mButtonNumero15; // The position of the button
+     private Rect mButtonNumero16; // The position of the button
+     private Rect mButtonNumero17; // The position of the button
+     private Rect mButtonNumero18; // The position of the button
      /// <summary>
      /// Buttons are 40 high and step 50 apart, leaving a 10-pixel gap; the tenth ends at y = 520,
      /// so a shorter screen cuts off the lower buttons.
      /// </summary>
-     private Rect mButtonNumero19 = new Rect(Screen.width - (Screen.width -10), 480, 120, 40); // The position of the button
+     private Rect mButtonNumero19; // The position of the button
    
     //ASIGNA EL OBJETO AL EVENTO PARA INICIARLO
      void Start()
      {
+        mLabel = new Rect(Screen.width / 2 -150, 30, 300, 30);
+        mButtonNumero10 = new Rect(Screen.width - (Screen.width -10), 30, 120, 40);
+        mButtonNumero11 = new Rect(Screen.width - (Screen.width -10), 80, 120, 40);
+        mButtonNumero12 = new Rect(Screen.width - (Screen.width -10), 130, 120, 40);
+        mButtonNumero13 = new Rect(Screen.width - (Screen.width -10), 180, 120, 40);
+        mButtonNumero14 = new Rect(Screen.width - (Screen.width -10), 230, 120, 40);
+        mButtonNumero15 = new Rect(Screen.width - (Screen.width -10), 280, 120, 40);
+        mButtonNumero16 = new Rect(Screen.width - (Screen.width -10), 330, 120, 40);
+        mButtonNumero17 = new Rect(Screen.width - (Screen.width -10), 380, 120, 40);
+        mButtonNumero18 = new Rect(Screen.width - (Screen.width -10), 430, 120, 40);
+        mButtonNumero19 = new Rect(Screen.width - (Screen.width -10), 480, 120, 40);
         // With no TrackableBehaviour on this object nothing registers, mShowGUIButton stays false
         // and the buttons never appear.
         mTrackableBehaviour = GetComponent<TrackableBehaviour>();

@@ -12,26 +12,35 @@ public class BotonControllerNumero2 : MonoBehaviour, ITrackableEventHandler
      private bool mShowGUIButton;
 
      /// <summary>
-     /// Read Screen.width once, at creation; a later change in orientation leaves the label where
+     /// Read Screen.width once, in Start; a later change in orientation leaves the label where
      /// it started.
      /// </summary>
-     private Rect mLabel = new Rect(Screen.width / 2 -150, 30, 300, 30); // The position of the label
+     private Rect mLabel; // The position of the label
      /// <summary>
      /// The x expression always gives 10; the eight buttons step down by 50 from y = 30, so the
      /// last one ends at y = 420.
      /// </summary>
-     private Rect mButtonNumero20 = new Rect(Screen.width - (Screen.width -10), 30, 120, 40); // The position of the button
-     private Rect mButtonNumero30 = new Rect(Screen.width - (Screen.width -10), 80, 120, 40); // The position of the button
-     private Rect mButtonNumero40 = new Rect(Screen.width - (Screen.width -10), 130, 120, 40); // The position of the button
-     private Rect mButtonNumero50 = new Rect(Screen.width - (Screen.width -10), 180, 120, 40); // The position of the button
-     private Rect mButtonNumero60 = new Rect(Screen.width - (Screen.width -10), 230, 120, 40); // The position of the button
-     private Rect mButtonNumero70 = new Rect(Screen.width - (Screen.width -10), 280, 120, 40); // The position of the button
-     private Rect mButtonNumero80 = new Rect(Screen.width - (Screen.width -10), 330, 120, 40); // The position of the button
-     private Rect mButtonNumero90 = new Rect(Screen.width - (Screen.width -10), 380, 120, 40); // The position of the button
+     private Rect mButtonNumero20; // The position of the button
+     private Rect mButtonNumero30; // The position of the button
+     private Rect mButtonNumero40; // The position of the button
+     private Rect mButtonNumero50; // The position of the button
+     private Rect mButtonNumero60; // The position of the button
+     private Rect mButtonNumero70; // The position of the button
+     private Rect mButtonNumero80; // The position of the button
+     private Rect mButtonNumero90; // The position of the button
 
     //ASIGNA EL OBJETO AL EVENTO PARA INICIARLO
      void Start()
      {
+        mLabel = new Rect(Screen.width / 2 -150, 30, 300, 30);
+        mButtonNumero20 = new Rect(Screen.width - (Screen.width -10), 30, 120, 40);
+        mButtonNumero30 = new Rect(Screen.width - (Screen.width -10), 80, 120, 40);
+        mButtonNumero40 = new Rect(Screen.width - (Screen.width -10), 130, 120, 40);
+        mButtonNumero50 = new Rect(Screen.width - (Screen.width -10), 180, 120, 40);
+        mButtonNumero60 = new Rect(Screen.width - (Screen.width -10), 230, 120, 40);
+        mButtonNumero70 = new Rect(Screen.width - (Screen.width -10), 280, 120, 40);
+        mButtonNumero80 = new Rect(Screen.width - (Screen.width -10), 330, 120, 40);
+        mButtonNumero90 = new Rect(Screen.width - (Screen.width -10), 380, 120, 40);
         // When the component is missing, nothing registers and the buttons stay hidden.
         mTrackableBehaviour = GetComponent<TrackableBehaviour>();
 

@@ -12,30 +12,39 @@ public class BotonControllerNumero20 : MonoBehaviour, ITrackableEventHandler
      private bool mShowGUIButton;
 
      /// <summary>
-     /// Screen.width is captured when the component is created, so these positions do not follow a
+     /// Screen.width is captured in Start, so these positions do not follow a
      /// later resize.
      /// </summary>
-     private Rect mLabel = new Rect(Screen.width / 2 -150, 30, 300, 30); // The position of the label
+     private Rect mLabel; // The position of the label
      /// <summary>
      /// Screen.width - (Screen.width - 20) is always 20, so the left column sits 20 pixels from the
      /// left edge; rows step by 70 from y = 30.
      /// </summary>
-     private Rect mButtonNumero20 = new Rect(Screen.width - (Screen.width -20), 30, 120, 40); // The position of the button
-     private Rect mButtonNumero30 = new Rect(Screen.width - (Screen.width -20), 100, 120, 40); // The position of the button
-     private Rect mButtonNumero40 = new Rect(Screen.width - (Screen.width -20), 170, 120, 40); // The position of the button
-     private Rect mButtonNumero50 = new Rect(Screen.width - (Screen.width -20), 240, 120, 40); // The position of the button
+     private Rect mButtonNumero20; // The position of the button
+     private Rect mButtonNumero30; // The position of the button
+     private Rect mButtonNumero40; // The position of the button
+     private Rect mButtonNumero50; // The position of the button
      /// <summary>
      /// Right column: x = Screen.width - 130 keeps a 120-wide button 10 pixels from the right edge,
      /// e.g. x = 950 on a 1080-wide screen.
      /// </summary>
-     private Rect mButtonNumero60 = new Rect(Screen.width - (120 + 10), 30, 120, 40); // The position of the button
-     private Rect mButtonNumero70 = new Rect(Screen.width - (120 + 10), 100, 120, 40); // The position of the button
-     private Rect mButtonNumero80 = new Rect(Screen.width - (120 + 10), 170, 120, 40); // The position of the button
-     private Rect mButtonNumero90 = new Rect(Screen.width - (120 + 10), 240, 120, 40); // The position of the button
+     private Rect mButtonNumero60; // The position of the button
+     private Rect mButtonNumero70; // The position of the button
+     private Rect mButtonNumero80; // The position of the button
+     private Rect mButtonNumero90; // The position of the button
 
      //ASIGNA EL OBJETO AL EVENTO PARA INICIARLO
      void Start()
      {
+        mLabel = new Rect(Screen.width / 2 -150, 30, 300, 30);
+        mButtonNumero20 = new Rect(Screen.width - (Screen.width -20), 30, 120, 40);
+        mButtonNumero30 = new Rect(Screen.width - (Screen.width -20), 100, 120, 40);
+        mButtonNumero40 = new Rect(Screen.width - (Screen.width -20), 170, 120, 40);
+        mButtonNumero50 = new Rect(Screen.width - (Screen.width -20), 240, 120, 40);
+        mButtonNumero60 = new Rect(Screen.width - (120 + 10), 30, 120, 40);
+        mButtonNumero70 = new Rect(Screen.width - (120 + 10), 100, 120, 40);
+        mButtonNumero80 = new Rect(Screen.width - (120 + 10), 170, 120, 40);
+        mButtonNumero90 = new Rect(Screen.width - (120 + 10), 240, 120, 40);
         // Without a TrackableBehaviour on this object nothing registers and the buttons never
         // show.
         mTrackableBehaviour = GetComponent<TrackableBehaviour>();

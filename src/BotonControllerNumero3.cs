@@ -16,23 +16,29 @@ public class BotonControllerNumero3 : MonoBehaviour, ITrackableEventHandler
     private TrackableBehaviour mTrackableBehaviour;
     private bool mShowGUIButton = false;
     /// <summary>
-    /// Field initializers read Screen.width once, when the component is created, so a later resize
+    /// Start reads Screen.width once, so a later resize
     /// or rotation does not move these rects. Example: at width 1280 the label starts at x = 640 -
     /// 150 = 490.
     /// </summary>
-    Rect mLabel = new Rect((Screen.width / 2) - (300 / 2), 30, 300, 30);
+    Rect mLabel;
     /// <summary>
     /// Screen.width - (Screen.width - 10) is always 10, so every button sits 10 px from the left
     /// edge whatever the width. Buttons are 70 px apart vertically.
     /// </summary>
-    Rect mButtonNumero100 = new Rect(Screen.width - (Screen.width - 10), 30, 150, 30);
-    Rect mButtonNumero1000 = new Rect(Screen.width - (Screen.width - 10), 100, 150, 30);
-    Rect mButtonNumero10000 = new Rect(Screen.width - (Screen.width - 10), 170, 150, 30);
-    Rect mButtonNumero100000 = new Rect(Screen.width - (Screen.width - 10), 240, 150, 30);
-    Rect mButtonNumero1000000 = new Rect(Screen.width - (Screen.width - 10), 310, 150, 30);
+    Rect mButtonNumero100;
+    Rect mButtonNumero1000;
+    Rect mButtonNumero10000;
+    Rect mButtonNumero100000;
+    Rect mButtonNumero1000000;
 
     void Start()
     {
+        mLabel = new Rect((Screen.width / 2) - (300 / 2), 30, 300, 30);
+        mButtonNumero100 = new Rect(Screen.width - (Screen.width - 10), 30, 150, 30);
+        mButtonNumero1000 = new Rect(Screen.width - (Screen.width - 10), 100, 150, 30);
+        mButtonNumero10000 = new Rect(Screen.width - (Screen.width - 10), 170, 150, 30);
+        mButtonNumero100000 = new Rect(Screen.width - (Screen.width - 10), 240, 150, 30);
+        mButtonNumero1000000 = new Rect(Screen.width - (Screen.width - 10), 310, 150, 30);
         mTrackableBehaviour = GetComponent<TrackableBehaviour>();
 
         if (mTrackableBehaviour)

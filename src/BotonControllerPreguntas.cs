@@ -15,17 +15,22 @@ public class BotonControllerPreguntas : MonoBehaviour, ITrackableEventHandler
     private TrackableBehaviour mTrackableBehaviour;
     private bool mShowGUIButton = false;
     /// <summary>
-    /// Rects are computed once from Screen.width at creation; the x of 10 never depends on the
+    /// Rects are computed once from Screen.width in Start; the x of 10 never depends on the
     /// width.
     /// </summary>
-    Rect mLabel = new Rect((Screen.width / 2) - (300 / 2), 30, 300, 30);
-    Rect mButtonNumeroComo = new Rect(Screen.width - (Screen.width - 10), 30, 150, 30);
-    Rect mButtonNumeroCuando = new Rect(Screen.width - (Screen.width - 10), 100, 150, 30);
-    Rect mButtonNumeroQue = new Rect(Screen.width - (Screen.width - 10), 170, 150, 30);
-    Rect mButtonNumeroDonde = new Rect(Screen.width - (Screen.width - 10), 240, 150, 30);
+    Rect mLabel;
+    Rect mButtonNumeroComo;
+    Rect mButtonNumeroCuando;
+    Rect mButtonNumeroQue;
+    Rect mButtonNumeroDonde;
 
     void Start()
     {
+        mLabel = new Rect((Screen.width / 2) - (300 / 2), 30, 300, 30);
+        mButtonNumeroComo = new Rect(Screen.width - (Screen.width - 10), 30, 150, 30);
+        mButtonNumeroCuando = new Rect(Screen.width - (Screen.width - 10), 100, 150, 30);
+        mButtonNumeroQue = new Rect(Screen.width - (Screen.width - 10), 170, 150, 30);
+        mButtonNumeroDonde = new Rect(Screen.width - (Screen.width - 10), 240, 150, 30);
         mTrackableBehaviour = GetComponent<TrackableBehaviour>();
 
         if (mTrackableBehaviour)

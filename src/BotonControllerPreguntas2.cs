@@ -14,17 +14,22 @@ public class BotonControllerPreguntas2 : MonoBehaviour, ITrackableEventHandler
     private TrackableBehaviour mTrackableBehaviour;
     private bool mShowGUIButton = false;
     /// <summary>
-    /// Screen.width is read only when the component is created; the button x is always 10 and the
+    /// Screen.width is read only in Start; the button x is always 10 and the
     /// rows are spaced 70 px.
     /// </summary>
-    Rect mLabel = new Rect((Screen.width / 2) - (300 / 2), 30, 300, 30);
-    Rect mButtonNumeroPorque = new Rect(Screen.width - (Screen.width - 10), 30, 150, 30);
-    Rect mButtonNumeroCual = new Rect(Screen.width - (Screen.width - 10), 100, 150, 30);
-    Rect mButtonNumeroQuePaso = new Rect(Screen.width - (Screen.width - 10), 170, 150, 30);
-    Rect mButtonNumeroQuien = new Rect(Screen.width - (Screen.width - 10), 240, 150, 30);
+    Rect mLabel;
+    Rect mButtonNumeroPorque;
+    Rect mButtonNumeroCual;
+    Rect mButtonNumeroQuePaso;
+    Rect mButtonNumeroQuien;
 
     void Start()
     {
+        mLabel = new Rect((Screen.width / 2) - (300 / 2), 30, 300, 30);
+        mButtonNumeroPorque = new Rect(Screen.width - (Screen.width - 10), 30, 150, 30);
+        mButtonNumeroCual = new Rect(Screen.width - (Screen.width - 10), 100, 150, 30);
+        mButtonNumeroQuePaso = new Rect(Screen.width - (Screen.width - 10), 170, 150, 30);
+        mButtonNumeroQuien = new Rect(Screen.width - (Screen.width - 10), 240, 150, 30);
         mTrackableBehaviour = GetComponent<TrackableBehaviour>();
 
         if (mTrackableBehaviour)

@@ -14,17 +14,22 @@ public class BotonControllerPronombres : MonoBehaviour, ITrackableEventHandler
     private TrackableBehaviour mTrackableBehaviour;
     private bool mShowGUIButton = false;
     /// <summary>
-    /// Fixed when the component is created: with width 800 the label x is 400 - 150 = 250, and the
+    /// Fixed in Start: with width 800 the label x is 400 - 150 = 250, and the
     /// buttons stay at x = 10.
     /// </summary>
-    Rect mLabel = new Rect((Screen.width / 2) - (300 / 2), 30, 300, 30);
-    Rect mButtonNumeroTu = new Rect(Screen.width - (Screen.width - 10), 30, 150, 30);
-    Rect mButtonNumeroElElla = new Rect(Screen.width - (Screen.width - 10), 100, 150, 30);
-    Rect mButtonNumeroTodos = new Rect(Screen.width - (Screen.width - 10), 170, 150, 30);
-    Rect mButtonNumeroNosotrosDos = new Rect(Screen.width - (Screen.width - 10), 240, 150, 30);
+    Rect mLabel;
+    Rect mButtonNumeroTu;
+    Rect mButtonNumeroElElla;
+    Rect mButtonNumeroTodos;
+    Rect mButtonNumeroNosotrosDos;
 
     void Start()
     {
+        mLabel = new Rect((Screen.width / 2) - (300 / 2), 30, 300, 30);
+        mButtonNumeroTu = new Rect(Screen.width - (Screen.width - 10), 30, 150, 30);
+        mButtonNumeroElElla = new Rect(Screen.width - (Screen.width - 10), 100, 150, 30);
+        mButtonNumeroTodos = new Rect(Screen.width - (Screen.width - 10), 170, 150, 30);
+        mButtonNumeroNosotrosDos = new Rect(Screen.width - (Screen.width - 10), 240, 150, 30);
         mTrackableBehaviour = GetComponent<TrackableBehaviour>();
 
         if (mTrackableBehaviour)

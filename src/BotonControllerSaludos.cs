@@ -14,17 +14,22 @@ public class BotonControllerSaludos : MonoBehaviour, ITrackableEventHandler
     private TrackableBehaviour mTrackableBehaviour;
     private bool mShowGUIButton = false;
     /// <summary>
-    /// Evaluated once, when the component is created, so later screen size changes are ignored; the
+    /// Evaluated once, in Start, so later screen size changes are ignored; the
     /// button x is always 10.
     /// </summary>
-    Rect mLabel = new Rect((Screen.width / 2) - (300 / 2), 30, 300, 30);
-    Rect mButtonNumeroHola = new Rect(Screen.width - (Screen.width - 10), 30, 150, 30);
-    Rect mButtonNumeroGracias = new Rect(Screen.width - (Screen.width - 10), 100, 150, 30);
-    Rect mButtonNumeroNombre = new Rect(Screen.width - (Screen.width - 10), 170, 150, 30);
-    Rect mButtonNumeroAdios = new Rect(Screen.width - (Screen.width - 10), 240, 150, 30);
+    Rect mLabel;
+    Rect mButtonNumeroHola;
+    Rect mButtonNumeroGracias;
+    Rect mButtonNumeroNombre;
+    Rect mButtonNumeroAdios;
 
     void Start()
     {
+        mLabel = new Rect((Screen.width / 2) - (300 / 2), 30, 300, 30);
+        mButtonNumeroHola = new Rect(Screen.width - (Screen.width - 10), 30, 150, 30);
+        mButtonNumeroGracias = new Rect(Screen.width - (Screen.width - 10), 100, 150, 30);
+        mButtonNumeroNombre = new Rect(Screen.width - (Screen.width - 10), 170, 150, 30);
+        mButtonNumeroAdios = new Rect(Screen.width - (Screen.width - 10), 240, 150, 30);
         mTrackableBehaviour = GetComponent<TrackableBehaviour>();
        
         if (mTrackableBehaviour)

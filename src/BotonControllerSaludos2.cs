@@ -14,17 +14,22 @@ public class BotonControllerSaludos2 : MonoBehaviour, ITrackableEventHandler
     private TrackableBehaviour mTrackableBehaviour;
     private bool mShowGUIButton = false;
     /// <summary>
-    /// Screen.width is read once, when the component is created; the button x is always 10 and the
+    /// Screen.width is read once, in Start; the button x is always 10 and the
     /// rows step 70 px from y 30 to 240.
     /// </summary>
-    Rect mLabel = new Rect((Screen.width / 2) - (300 / 2), 30, 300, 30);
-    Rect mButtonNumeroBuenosDias = new Rect(Screen.width - (Screen.width - 10), 30, 150, 30);
-    Rect mButtonNumeroBuenasNoches = new Rect(Screen.width - (Screen.width - 10), 100, 150, 30);
-    Rect mButtonNumeroBuenasTardes = new Rect(Screen.width - (Screen.width - 10), 170, 150, 30);
-    Rect mButtonNumeroPorfavor = new Rect(Screen.width - (Screen.width - 10), 240, 150, 30);
+    Rect mLabel;
+    Rect mButtonNumeroBuenosDias;
+    Rect mButtonNumeroBuenasNoches;
+    Rect mButtonNumeroBuenasTardes;
+    Rect mButtonNumeroPorfavor;
 
     void Start()
     {
+        mLabel = new Rect((Screen.width / 2) - (300 / 2), 30, 300, 30);
+        mButtonNumeroBuenosDias = new Rect(Screen.width - (Screen.width - 10), 30, 150, 30);
+        mButtonNumeroBuenasNoches = new Rect(Screen.width - (Screen.width - 10), 100, 150, 30);
+        mButtonNumeroBuenasTardes = new Rect(Screen.width - (Screen.width - 10), 170, 150, 30);
+        mButtonNumeroPorfavor = new Rect(Screen.width - (Screen.width - 10), 240, 150, 30);
         mTrackableBehaviour = GetComponent<TrackableBehaviour>();
 
         if (mTrackableBehaviour)

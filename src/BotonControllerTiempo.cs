@@ -15,22 +15,28 @@ public class BotonControllerTiempo : MonoBehaviour, ITrackableEventHandler
     private TrackableBehaviour mTrackableBehaviour;
     private bool mShowGUIButton;
     /// <summary>
-    /// Field initialisers read Screen.width once when the component is created, so a later resize
+    /// Start reads Screen.width once, so a later resize
     /// or rotation does not move the label or buttons.
     /// </summary>
-    private Rect mLabel = new Rect (Screen.width/2 - 150, 30, 300, 30);
+    private Rect mLabel;
     /// <summary>
     /// Screen.width - (Screen.width - 10) is always 10, so every button sits 10 pixels from the
     /// left edge; rows step down 70 pixels from y = 30, giving 30, 100, 170, 240 and 310.
     /// </summary>
-    private Rect mButtonNumeroManana = new Rect (Screen.width  - (Screen.width - 10), 30, 150, 30);
-    private Rect mButtonNumeroDia = new Rect (Screen.width  - (Screen.width - 10), 30+70, 150, 30);
-    private Rect mButtonNumeroNoche = new Rect (Screen.width  - (Screen.width - 10), 30+70+70, 150,30);
-    private Rect mButtonNumeroMadrugada = new Rect (Screen.width  - (Screen.width - 10), 30+70+70+70, 150, 30);
-    private Rect mButtonNumeroTarde = new Rect (Screen.width - (Screen.width - 10), 30+70+70+70+70, 150, 30);
+    private Rect mButtonNumeroManana;
+    private Rect mButtonNumeroDia;
+    private Rect mButtonNumeroNoche;
+    private Rect mButtonNumeroMadrugada;
+    private Rect mButtonNumeroTarde;
     // Start is called before the first frame update
     void Start()
     {
+        mLabel = new Rect (Screen.width/2 - 150, 30, 300, 30);
+        mButtonNumeroManana = new Rect (Screen.width  - (Screen.width - 10), 30, 150, 30);
+        mButtonNumeroDia = new Rect (Screen.width  - (Screen.width - 10), 30+70, 150, 30);
+        mButtonNumeroNoche = new Rect (Screen.width  - (Screen.width - 10), 30+70+70, 150,30);
+        mButtonNumeroMadrugada = new Rect (Screen.width  - (Screen.width - 10), 30+70+70+70, 150, 30);
+        mButtonNumeroTarde = new Rect (Screen.width - (Screen.width - 10), 30+70+70+70+70, 150, 30);
         mTrackableBehaviour = GetComponent<TrackableBehaviour>();
         if (mTrackableBehaviour)
         {

@@ -15,22 +15,28 @@ public class BotonControllerTiempo2 : MonoBehaviour, ITrackableEventHandler
     private TrackableBehaviour mTrackableBehaviour;
     private bool mShowGUIButton;
     /// <summary>
-    /// Rects are computed from Screen.width when the component is created and are not updated on
+    /// Rects are computed from Screen.width in Start and are not updated on
     /// resize or rotation.
     /// </summary>
-    private Rect mLabel = new Rect (Screen.width/2 - 150, 30, 300, 30);
+    private Rect mLabel;
     /// <summary>
     /// The x offset reduces to a constant 10 pixels; rows start at y = 30 and step by 70, so the
     /// fifth button is at y = 310.
     /// </summary>
-    private Rect mButtonNumeroAyer = new Rect (Screen.width  - (Screen.width - 10), 30, 150, 30);
-    private Rect mButtonNumeroHoy = new Rect (Screen.width  - (Screen.width - 10), 30+70, 150, 30);
-    private Rect mButtonNumeroSemana = new Rect (Screen.width  - (Screen.width - 10), 30+70+70, 150,30);
-    private Rect mButtonNumeroAnio = new Rect (Screen.width  - (Screen.width - 10), 30+70+70+70, 150, 30);
-    private Rect mButtonNumeroMes = new Rect (Screen.width - (Screen.width - 10), 30+70+70+70+70, 150, 30);
+    private Rect mButtonNumeroAyer;
+    private Rect mButtonNumeroHoy;
+    private Rect mButtonNumeroSemana;
+    private Rect mButtonNumeroAnio;
+    private Rect mButtonNumeroMes;
     // Start is called before the first frame update
     void Start()
     {
+        mLabel = new Rect (Screen.width/2 - 150, 30, 300, 30);
+        mButtonNumeroAyer = new Rect (Screen.width  - (Screen.width - 10), 30, 150, 30);
+        mButtonNumeroHoy = new Rect (Screen.width  - (Screen.width - 10), 30+70, 150, 30);
+        mButtonNumeroSemana = new Rect (Screen.width  - (Screen.width - 10), 30+70+70, 150,30);
+        mButtonNumeroAnio = new Rect (Screen.width  - (Screen.width - 10), 30+70+70+70, 150, 30);
+        mButtonNumeroMes = new Rect (Screen.width - (Screen.width - 10), 30+70+70+70+70, 150, 30);
         mTrackableBehaviour = GetComponent<TrackableBehaviour>();
         if (mTrackableBehaviour)
         {

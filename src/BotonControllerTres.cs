@@ -15,26 +15,32 @@ public class BotonControllerTres : MonoBehaviour, ITrackableEventHandler
     private TrackableBehaviour mTrackableBehaviour;
     private bool mShowGUIButton;
     /// <summary>
-    /// Positions use Screen.width as read when the component is created; a later change in screen
+    /// Positions use Screen.width as read in Start; a later change in screen
     /// size leaves them in place.
     /// </summary>
-    private Rect mLabel = new Rect (Screen.width/2 - 150, 30, 300, 30);
+    private Rect mLabel;
     /// <summary>
     /// The left column sits at x = 20 (the Screen.width terms cancel), with rows at y = 30, 100 and
     /// 170.
     /// </summary>
-    private Rect mButtonNumero100 = new Rect (Screen.width  - (Screen.width - 20), 30, 150, 30);
-    private Rect mButtonNumero1000 = new Rect (Screen.width  - (Screen.width - 20), 30+70, 150, 30);
-    private Rect mButtonNumero10000 = new Rect (Screen.width  - (Screen.width - 20), 30+70+70, 150,30);
+    private Rect mButtonNumero100;
+    private Rect mButtonNumero1000;
+    private Rect mButtonNumero10000;
     /// <summary>
     /// The right column is 180 wide and ends 10 pixels from the right edge; on a 1080-wide screen x
     /// = 1080 - 180 - 10 = 890.
     /// </summary>
-    private Rect mButtonNumero100000 = new Rect (Screen.width  - 180 - 10, 30, 180, 30);
-    private Rect mButtonNumero1000000 = new Rect (Screen.width - 180 - 10, 30+70, 180, 30);
+    private Rect mButtonNumero100000;
+    private Rect mButtonNumero1000000;
     // Start is called before the first frame update
     void Start()
     {
+        mLabel = new Rect (Screen.width/2 - 150, 30, 300, 30);
+        mButtonNumero100 = new Rect (Screen.width  - (Screen.width - 20), 30, 150, 30);
+        mButtonNumero1000 = new Rect (Screen.width  - (Screen.width - 20), 30+70, 150, 30);
+        mButtonNumero10000 = new Rect (Screen.width  - (Screen.width - 20), 30+70+70, 150,30);
+        mButtonNumero100000 = new Rect (Screen.width  - 180 - 10, 30, 180, 30);
+        mButtonNumero1000000 = new Rect (Screen.width - 180 - 10, 30+70, 180, 30);
         mTrackableBehaviour = GetComponent<TrackableBehaviour>();
         if (mTrackableBehaviour)
         {

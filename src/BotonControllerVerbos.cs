@@ -14,22 +14,28 @@ public class BotonControllerVerbos : MonoBehaviour, ITrackableEventHandler
     private TrackableBehaviour mTrackableBehaviour;
     private bool mShowGUIButton;
     /// <summary>
-    /// Rects are fixed from Screen.width when the component is created and do not track later
+    /// Rects are fixed from Screen.width in Start and do not track later
     /// screen changes.
     /// </summary>
-    private Rect mLabel = new Rect (Screen.width/2 - 150, 30, 300, 30);
+    private Rect mLabel;
     /// <summary>
     /// x always evaluates to 10; buttons are 150 by 30 and spaced 70 pixels apart from y = 30,
     /// leaving 40 pixels between them.
     /// </summary>
-    private Rect mButtonNumeroEstudiar = new Rect (Screen.width  - (Screen.width - 10), 30, 150, 30);
-    private Rect mButtonNumeroTrabajar = new Rect (Screen.width  - (Screen.width - 10), 30+70, 150, 30);
-    private Rect mButtonNumeroComer = new Rect (Screen.width  - (Screen.width - 10), 30+70+70, 150,30);
-    private Rect mButtonNumeroDormir = new Rect (Screen.width  - (Screen.width - 10), 30+70+70+70, 150, 30);
-    private Rect mButtonNumeroViajar = new Rect (Screen.width - (Screen.width - 10), 30+70+70+70+70, 150, 30);
+    private Rect mButtonNumeroEstudiar;
+    private Rect mButtonNumeroTrabajar;
+    private Rect mButtonNumeroComer;
+    private Rect mButtonNumeroDormir;
+    private Rect mButtonNumeroViajar;
     // Start is called before the first frame update
     void Start()
     {
+        mLabel = new Rect (Screen.width/2 - 150, 30, 300, 30);
+        mButtonNumeroEstudiar = new Rect (Screen.width  - (Screen.width - 10), 30, 150, 30);
+        mButtonNumeroTrabajar = new Rect (Screen.width  - (Screen.width - 10), 30+70, 150, 30);
+        mButtonNumeroComer = new Rect (Screen.width  - (Screen.width - 10), 30+70+70, 150,30);
+        mButtonNumeroDormir = new Rect (Screen.width  - (Screen.width - 10), 30+70+70+70, 150, 30);
+        mButtonNumeroViajar = new Rect (Screen.width - (Screen.width - 10), 30+70+70+70+70, 150, 30);
         mTrackableBehaviour = GetComponent<TrackableBehaviour>();
         if (mTrackableBehaviour)
         {

@@ -15,22 +15,28 @@ public class BotonControllerVerbos2 : MonoBehaviour, ITrackableEventHandler
     private TrackableBehaviour mTrackableBehaviour;
     private bool mShowGUIButton;
     /// <summary>
-    /// Screen.width is read when the component is created, so the layout does not follow resizes or
+    /// Screen.width is read in Start, so the layout does not follow resizes or
     /// orientation changes.
     /// </summary>
-    private Rect mLabel = new Rect (Screen.width/2 - 150, 30, 300, 30);
+    private Rect mLabel;
     /// <summary>
     /// The x expression always equals 10; rows fall at y = 30, 100, 170, 240 and 310, so the column
     /// needs at least 340 pixels of height.
     /// </summary>
-    private Rect mButtonNumeroLeer = new Rect (Screen.width  - (Screen.width - 10), 30, 150, 30);
-    private Rect mButtonNumeroCaminar = new Rect (Screen.width  - (Screen.width - 10), 30+70, 150, 30);
-    private Rect mButtonNumeroBailar = new Rect (Screen.width  - (Screen.width - 10), 30+70+70, 150,30);
-    private Rect mButtonNumeroJugar = new Rect (Screen.width  - (Screen.width - 10), 30+70+70+70, 150, 30);
-    private Rect mButtonNumeroEscribir = new Rect (Screen.width - (Screen.width - 10), 30+70+70+70+70, 150, 30);
+    private Rect mButtonNumeroLeer;
+    private Rect mButtonNumeroCaminar;
+    private Rect mButtonNumeroBailar;
+    private Rect mButtonNumeroJugar;
+    private Rect mButtonNumeroEscribir;
     // Start is called before the first frame update
     void Start()
     {
+        mLabel = new Rect (Screen.width/2 - 150, 30, 300, 30);
+        mButtonNumeroLeer = new Rect (Screen.width  - (Screen.width - 10), 30, 150, 30);
+        mButtonNumeroCaminar = new Rect (Screen.width  - (Screen.width - 10), 30+70, 150, 30);
+        mButtonNumeroBailar = new Rect (Screen.width  - (Screen.width - 10), 30+70+70, 150,30);
+        mButtonNumeroJugar = new Rect (Screen.width  - (Screen.width - 10), 30+70+70+70, 150, 30);
+        mButtonNumeroEscribir = new Rect (Screen.width - (Screen.width - 10), 30+70+70+70+70, 150, 30);
         mTrackableBehaviour = GetComponent<TrackableBehaviour>();
         if (mTrackableBehaviour)
         {

@@ -15,24 +15,30 @@ public class BotonControllorComida : MonoBehaviour, ITrackableEventHandler
     TrackableBehaviour mTrackableBehaviour;
     bool mShowGUIButton = false;
     /// <summary>
-    /// Centres a 300-wide label. Screen.width is read once, when the component is created, so a
+    /// Centres a 300-wide label. Screen.width is read once, in Start, so a
     /// later resize or rotation does not move it. For example, a width of 1080 gives x = 540 - 150
     /// = 390.
     /// </summary>
-    Rect mLabel = new Rect((Screen.width / 2) - 150, 30, 300, 30);
+    Rect mLabel;
 
     /// <summary>
     /// Screen.width - (Screen.width - 10) always equals 10, so every button sits at x = 10 whatever
     /// the screen size. The buttons are 70 px apart, starting at y = 30.
     /// </summary>
-    Rect mButtonNumeroDesayuno = new Rect((Screen.width - (Screen.width - 10)), 30, 150, 30);
-    Rect mButtonNumeroAlmuerzo = new Rect((Screen.width - (Screen.width - 10)), 100, 150, 30);
-    Rect mButtonNumeroOnces = new Rect((Screen.width - (Screen.width - 10)), 170, 150, 30);
-    Rect mButtonNumeroPicante = new Rect((Screen.width - (Screen.width - 10)), 240, 150, 30);
-    Rect mButtonNumeroDulce = new Rect((Screen.width - (Screen.width - 10)), 310, 150, 30);
+    Rect mButtonNumeroDesayuno;
+    Rect mButtonNumeroAlmuerzo;
+    Rect mButtonNumeroOnces;
+    Rect mButtonNumeroPicante;
+    Rect mButtonNumeroDulce;
 
     void Start()
     {
+        mLabel = new Rect((Screen.width / 2) - 150, 30, 300, 30);
+        mButtonNumeroDesayuno = new Rect((Screen.width - (Screen.width - 10)), 30, 150, 30);
+        mButtonNumeroAlmuerzo = new Rect((Screen.width - (Screen.width - 10)), 100, 150, 30);
+        mButtonNumeroOnces = new Rect((Screen.width - (Screen.width - 10)), 170, 150, 30);
+        mButtonNumeroPicante = new Rect((Screen.width - (Screen.width - 10)), 240, 150, 30);
+        mButtonNumeroDulce = new Rect((Screen.width - (Screen.width - 10)), 310, 150, 30);
 
         // Without a TrackableBehaviour on this same GameObject, no handler is registered. The
         // buttons then never appear.

@@ -27,18 +27,27 @@ public class BotonesNumeros : MonoBehaviour, ITrackableEventHandler
     /// Screen.width - (Screen.width - 10) is always 10, so the column sits at x = 10. The buttons
     /// are 50 px apart, from y = 30 to y = 430, and the last one ends at y = 460.
     /// </summary>
-    Rect mButtonNumero1 = new Rect((Screen.width - (Screen.width - 10)), 30, 120, 30);
-    Rect mButtonNumero2 = new Rect((Screen.width - (Screen.width - 10)), 80, 120, 30);
-    Rect mButtonNumero3 = new Rect((Screen.width - (Screen.width - 10)), 130, 120, 30);
-    Rect mButtonNumero4 = new Rect((Screen.width - (Screen.width - 10)), 180, 120, 30);
-    Rect mButtonNumero5 = new Rect((Screen.width - (Screen.width - 10)), 230, 120, 30);
-    Rect mButtonNumero6 = new Rect((Screen.width - (Screen.width - 10)), 280, 120, 30);
-    Rect mButtonNumero7 = new Rect((Screen.width - (Screen.width - 10)), 330, 120, 30);
-    Rect mButtonNumero8 = new Rect((Screen.width - (Screen.width - 10)), 380, 120, 30);
-    Rect mButtonNumero9 = new Rect((Screen.width - (Screen.width - 10)), 430, 120, 30);
+    Rect mButtonNumero1;
+    Rect mButtonNumero2;
+    Rect mButtonNumero3;
+    Rect mButtonNumero4;
+    Rect mButtonNumero5;
+    Rect mButtonNumero6;
+    Rect mButtonNumero7;
+    Rect mButtonNumero8;
+    Rect mButtonNumero9;
 
     void Start()
     {
+        mButtonNumero1 = new Rect((Screen.width - (Screen.width - 10)), 30, 120, 30);
+        mButtonNumero2 = new Rect((Screen.width - (Screen.width - 10)), 80, 120, 30);
+        mButtonNumero3 = new Rect((Screen.width - (Screen.width - 10)), 130, 120, 30);
+        mButtonNumero4 = new Rect((Screen.width - (Screen.width - 10)), 180, 120, 30);
+        mButtonNumero5 = new Rect((Screen.width - (Screen.width - 10)), 230, 120, 30);
+        mButtonNumero6 = new Rect((Screen.width - (Screen.width - 10)), 280, 120, 30);
+        mButtonNumero7 = new Rect((Screen.width - (Screen.width - 10)), 330, 120, 30);
+        mButtonNumero8 = new Rect((Screen.width - (Screen.width - 10)), 380, 120, 30);
+        mButtonNumero9 = new Rect((Screen.width - (Screen.width - 10)), 430, 120, 30);
 
         // Without a TrackableBehaviour on this GameObject, nothing registers and the buttons never
         // show.

@@ -73,9 +73,25 @@ namespace UnityEngine
             return (T)AddComponent(typeof(T));
         }
 
+        /// <summary>As in Unity, the component is made first and its constructor (field
+        /// initialisers included) then runs on it; an exception there is logged and the component
+        /// stays attached with the fields it had set.</summary>
         public Component AddComponent(System.Type type)
         {
-            Component component = (Component)System.Activator.CreateInstance(type);
+            Component component = (Component)System.Runtime.CompilerServices.RuntimeHelpers.GetUninitializedObject(type);
+            Screen.constructing = true;
+            try
+            {
+                type.GetConstructor(System.Type.EmptyTypes).Invoke(component, null);
+            }
+            catch (System.Reflection.TargetInvocationException e)
+            {
+                Debug.Log(type.Name + ": " + e.InnerException.GetType().Name + ": " + e.InnerException.Message);
+            }
+            finally
+            {
+                Screen.constructing = false;
+            }
             Attach(component);
             return component;
         }
@@ -285,10 +301,25 @@ namespace UnityEngine
         AutoRotation
     }
 
-    /// <summary>The host sets width and height before it creates scripts.</summary>
+    /// <summary>The host sets width and height before it creates scripts. As in Unity, a script may
+    /// not read the width while it is constructed: in Awake or Start it may.</summary>
     public static class Screen
     {
-        public static int width { get; set; } = 1280;
+        static int screenWidth = 1280;
+        internal static bool constructing;
+
+        public static int width
+        {
+            get
+            {
+                if (constructing)
+                {
+                    throw new UnityException("Screen.width can't be read from a constructor or field initialiser; read it in Awake or Start");
+                }
+                return screenWidth;
+            }
+            set { screenWidth = value; }
+        }
         public static int height { get; set; } = 720;
         public static ScreenOrientation orientation { get; set; } = ScreenOrientation.AutoRotation;
     }
@@ -346,6 +377,13 @@ namespace UnityEngine
         public static void LoadLevel(string name)
         {
             SceneManagement.SceneManager.LoadScene(name);
+        }
+    }
+
+    public class UnityException : System.Exception
+    {
+        public UnityException(string message) : base(message)
+        {
         }
     }
 

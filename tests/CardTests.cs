@@ -107,4 +107,12 @@ public class CardTests : HostTest
             "status card NOT_FOUND", "status card TRACKED");
         Assert.True(Child("card", "numero20").activeSelf);
     }
+
+    [Fact]
+    public void TheLayoutIsTakenFromTheScreenAtStart()
+    {
+        Screen.width = 1920;
+        Run("target card BotonControllorComida desayuno almuerzo onces picante dulce", "status card TRACKED");
+        Assert.Equal(810, GUI.Drawn.Single(drawn => !drawn.IsButton).Rect.x);
+    }
 }
