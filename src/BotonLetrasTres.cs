@@ -41,11 +41,11 @@ public class BotonLetrasTres : MonoBehaviour, ITrackableEventHandler
 
 		// Transform.Find with a plain name searches only direct children. If any of these five is
 		// missing, .gameObject throws and Start stops before the models are hidden.
-		model_letraN =    (GameObject)transform.Find("letraN1").gameObject;
-		model_letraP   = (GameObject)transform.Find("letraP2").gameObject;
-		model_letraQ =    (GameObject)transform.Find("letraQ2").gameObject;
-		model_letraR = (GameObject)transform.Find("letraR2").gameObject;
-		model_letraS =    (GameObject)transform.Find("letraS2").gameObject;
+		model_letraN =    transform.Find("letraN1").gameObject;
+		model_letraP   = transform.Find("letraP2").gameObject;
+		model_letraQ =    transform.Find("letraQ2").gameObject;
+		model_letraR = transform.Find("letraR2").gameObject;
+		model_letraS =    transform.Find("letraS2").gameObject;
 
 		
 		// All models start hidden, so none appears until a button is chosen.

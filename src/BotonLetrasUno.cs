@@ -41,11 +41,11 @@ public class BotonLetrasUno : MonoBehaviour, ITrackableEventHandler
 
 		// Transform.Find with a plain name searches only direct children. If any of these five is
 		// missing, .gameObject throws and Start stops before the models are hidden.
-		model_letraB =    (GameObject)transform.Find("letraB2").gameObject;
-		model_letraC   = (GameObject)transform.Find("letraC2").gameObject;
-		model_letraD =    (GameObject)transform.Find("letraD2").gameObject;
-		model_letraF = (GameObject)transform.Find("letraF2").gameObject;
-		model_letraG =    (GameObject)transform.Find("letraG2").gameObject;
+		model_letraB =    transform.Find("letraB2").gameObject;
+		model_letraC   = transform.Find("letraC2").gameObject;
+		model_letraD =    transform.Find("letraD2").gameObject;
+		model_letraF = transform.Find("letraF2").gameObject;
+		model_letraG =    transform.Find("letraG2").gameObject;
 
 		
 		// All models start hidden, so none appears until a button is chosen.

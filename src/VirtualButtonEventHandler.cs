@@ -30,8 +30,8 @@ public class VirtualButtonEventHandler : MonoBehaviour, IVirtualButtonEventHandl
 		}
 		
 		// These must be direct children named modelo1 and modelo2, or Start throws here.
-		model_2 =    (GameObject)transform.Find("modelo2").gameObject;
-		model_1   = (GameObject)transform.Find("modelo1").gameObject;
+		model_2 =    transform.Find("modelo2").gameObject;
+		model_1   = transform.Find("modelo1").gameObject;
 
 		model_1.gameObject.SetActive(false);
 		model_2.gameObject.SetActive(false);

@@ -30,9 +30,9 @@ public class botonScript : MonoBehaviour, ITrackableEventHandler
 
 
 		// These must be direct children named video1 to video3, or Start throws here.
-		model_3 =    (GameObject)transform.Find("video3").gameObject;
-		model_2   = (GameObject)transform.Find("video2").gameObject;
-		model_1 =    (GameObject)transform.Find("video1").gameObject;
+		model_3 =    transform.Find("video3").gameObject;
+		model_2   = transform.Find("video2").gameObject;
+		model_1 =    transform.Find("video1").gameObject;
 
 		
 		model_3.SetActive(false);
