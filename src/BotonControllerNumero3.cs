@@ -92,15 +92,15 @@ public class BotonControllerNumero3 : MonoBehaviour, ITrackableEventHandler
         if (mShowGUIButton)
         {
 
-            GUIStyle Label = new GUIStyle(GUI.skin.button);
-            Label.fontSize = 16;
-            Label.normal.textColor = Color.cyan;
-            GUI.Label(mLabel, "Selecciona uno de los botones", Label);
+            GUIStyle labelStyle = new GUIStyle(GUI.skin.button);
+            labelStyle.fontSize = 16;
+            labelStyle.normal.textColor = Color.cyan;
+            GUI.Label(mLabel, "Selecciona uno de los botones", labelStyle);
 
-            GUIStyle Numero2 = new GUIStyle(GUI.skin.button);
-            Numero2.fontSize = 20;
-            Numero2.normal.textColor = Color.white;
-            Numero2.hover.textColor = Color.magenta;
+            GUIStyle buttonStyle = new GUIStyle(GUI.skin.button);
+            buttonStyle.fontSize = 20;
+            buttonStyle.normal.textColor = Color.white;
+            buttonStyle.hover.textColor = Color.magenta;
 
             Color color;
             // If parsing failed, color would be left at its default; the literal is fixed, so it
@@ -112,35 +112,35 @@ public class BotonControllerNumero3 : MonoBehaviour, ITrackableEventHandler
 
             // The else-if chain handles at most one click per event; each branch activates one
             // model and deactivates the other four, so at most one is visible at a time.
-            if (GUI.Button(mButtonNumero100, "Número 100", Numero2))
+            if (GUI.Button(mButtonNumero100, "Número 100", buttonStyle))
             {
                 model_numero100.SetActive(true);
                 model_video1000.gameObject.SetActive(false);
                 model_video10000.gameObject.SetActive(false);
                 model_video100000.gameObject.SetActive(false);
                 model_video1000000.gameObject.SetActive(false);
-            } else if (GUI.Button(mButtonNumero1000, "Número 1000", Numero2))
+            } else if (GUI.Button(mButtonNumero1000, "Número 1000", buttonStyle))
             {
                 model_numero100.SetActive(false);
                 model_video1000.gameObject.SetActive(true);
                 model_video10000.gameObject.SetActive(false);
                 model_video100000.gameObject.SetActive(false);
                 model_video1000000.gameObject.SetActive(false);
-            } else if (GUI.Button(mButtonNumero10000, "Número 10000 ", Numero2))
+            } else if (GUI.Button(mButtonNumero10000, "Número 10000 ", buttonStyle))
             {
                 model_numero100.SetActive(false);
                 model_video1000.gameObject.SetActive(false);
                 model_video10000.gameObject.SetActive(true);
                 model_video100000.gameObject.SetActive(false);
                 model_video1000000.gameObject.SetActive(false);
-            } else if (GUI.Button(mButtonNumero100000, "Número 100000", Numero2))
+            } else if (GUI.Button(mButtonNumero100000, "Número 100000", buttonStyle))
             {
                 model_numero100.SetActive(false);
                 model_video1000.gameObject.SetActive(false);
                 model_video10000.gameObject.SetActive(false);
                 model_video100000.gameObject.SetActive(true);
                 model_video1000000.gameObject.SetActive(false);
-            } else if (GUI.Button(mButtonNumero1000000, "Número 1000000", Numero2))
+            } else if (GUI.Button(mButtonNumero1000000, "Número 1000000", buttonStyle))
             {
                 model_numero100.SetActive(false);
                 model_video1000.gameObject.SetActive(false);

@@ -78,15 +78,15 @@ public class BotonControllerPreguntas : MonoBehaviour, ITrackableEventHandler
         if (mShowGUIButton)
         {
 
-            GUIStyle Label = new GUIStyle(GUI.skin.button);
-            Label.fontSize = 16;
-            Label.normal.textColor = Color.cyan;
-            GUI.Label(mLabel, "Selecciona uno de los botones", Label);
+            GUIStyle labelStyle = new GUIStyle(GUI.skin.button);
+            labelStyle.fontSize = 16;
+            labelStyle.normal.textColor = Color.cyan;
+            GUI.Label(mLabel, "Selecciona uno de los botones", labelStyle);
 
-            GUIStyle Numero2 = new GUIStyle(GUI.skin.button);
-            Numero2.fontSize = 20;
-            Numero2.normal.textColor = Color.white;
-            Numero2.hover.textColor = Color.magenta;
+            GUIStyle buttonStyle = new GUIStyle(GUI.skin.button);
+            buttonStyle.fontSize = 20;
+            buttonStyle.normal.textColor = Color.white;
+            buttonStyle.hover.textColor = Color.magenta;
 
             Color color;
             ColorUtility.TryParseHtmlString("#9999FF", out color);
@@ -95,28 +95,28 @@ public class BotonControllerPreguntas : MonoBehaviour, ITrackableEventHandler
 
             // Each branch keeps the rule that exactly one of the four models is active after a
             // click.
-            if (GUI.Button(mButtonNumeroComo, "¿Cómo?", Numero2))
+            if (GUI.Button(mButtonNumeroComo, "¿Cómo?", buttonStyle))
             {
                 model_Como.SetActive(true);
                 model_Cuando.gameObject.SetActive(false);
                 model_Donde.gameObject.SetActive(false);
                 model_Que.gameObject.SetActive(false);
             }
-            else if (GUI.Button(mButtonNumeroCuando, "¿Cúando?", Numero2))
+            else if (GUI.Button(mButtonNumeroCuando, "¿Cúando?", buttonStyle))
             {
                 model_Como.SetActive(false);
                 model_Cuando.gameObject.SetActive(true);
                 model_Donde.gameObject.SetActive(false);
                 model_Que.gameObject.SetActive(false);
             }
-            else if (GUI.Button(mButtonNumeroDonde, "¿Dónde? ", Numero2))
+            else if (GUI.Button(mButtonNumeroDonde, "¿Dónde? ", buttonStyle))
             {
                 model_Como.SetActive(false);
                 model_Cuando.gameObject.SetActive(false);
                 model_Donde.gameObject.SetActive(true);
                 model_Que.gameObject.SetActive(false);
             }
-            else if (GUI.Button(mButtonNumeroQue, "¿Qué?", Numero2))
+            else if (GUI.Button(mButtonNumeroQue, "¿Qué?", buttonStyle))
             {
                 model_Como.SetActive(false);
                 model_Cuando.gameObject.SetActive(false);

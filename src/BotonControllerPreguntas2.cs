@@ -76,15 +76,15 @@ public class BotonControllerPreguntas2 : MonoBehaviour, ITrackableEventHandler
         if (mShowGUIButton)
         {
 
-            GUIStyle Label = new GUIStyle(GUI.skin.button);
-            Label.fontSize = 16;
-            Label.normal.textColor = Color.cyan;
-            GUI.Label(mLabel, "Selecciona uno de los botones", Label);
+            GUIStyle labelStyle = new GUIStyle(GUI.skin.button);
+            labelStyle.fontSize = 16;
+            labelStyle.normal.textColor = Color.cyan;
+            GUI.Label(mLabel, "Selecciona uno de los botones", labelStyle);
 
-            GUIStyle Numero2 = new GUIStyle(GUI.skin.button);
-            Numero2.fontSize = 20;
-            Numero2.normal.textColor = Color.white;
-            Numero2.hover.textColor = Color.magenta;
+            GUIStyle buttonStyle = new GUIStyle(GUI.skin.button);
+            buttonStyle.fontSize = 20;
+            buttonStyle.normal.textColor = Color.white;
+            buttonStyle.hover.textColor = Color.magenta;
 
             Color color;
             ColorUtility.TryParseHtmlString("#9999FF", out color);
@@ -92,28 +92,28 @@ public class BotonControllerPreguntas2 : MonoBehaviour, ITrackableEventHandler
             GUI.backgroundColor = color;
 
             // Only one branch can run per event; each branch leaves exactly one model active.
-            if (GUI.Button(mButtonNumeroPorque, "¿Por qué?", Numero2))
+            if (GUI.Button(mButtonNumeroPorque, "¿Por qué?", buttonStyle))
             {
                 model_Porque.SetActive(true);
                 model_Cual.gameObject.SetActive(false);
                 model_QuePaso.gameObject.SetActive(false);
                 model_Quien.gameObject.SetActive(false);
             }
-            else if (GUI.Button(mButtonNumeroCual, "¿Cúal?", Numero2))
+            else if (GUI.Button(mButtonNumeroCual, "¿Cúal?", buttonStyle))
             {
                 model_Porque.SetActive(false);
                 model_Cual.gameObject.SetActive(true);
                 model_QuePaso.gameObject.SetActive(false);
                 model_Quien.gameObject.SetActive(false);
             }
-            else if (GUI.Button(mButtonNumeroQuePaso, "¿Qué Paso? ", Numero2))
+            else if (GUI.Button(mButtonNumeroQuePaso, "¿Qué Paso? ", buttonStyle))
             {
                 model_Porque.SetActive(false);
                 model_Cual.gameObject.SetActive(false);
                 model_QuePaso.gameObject.SetActive(true);
                 model_Quien.gameObject.SetActive(false);
             }
-            else if (GUI.Button(mButtonNumeroQuien, "¿Quién?", Numero2))
+            else if (GUI.Button(mButtonNumeroQuien, "¿Quién?", buttonStyle))
             {
                 model_Porque.SetActive(false);
                 model_Cual.gameObject.SetActive(false);

@@ -77,15 +77,15 @@ public class BotonControllerPronombres : MonoBehaviour, ITrackableEventHandler
         if (mShowGUIButton)
         {
 
-            GUIStyle Label = new GUIStyle(GUI.skin.button);
-            Label.fontSize = 16;
-            Label.normal.textColor = Color.cyan;
-            GUI.Label(mLabel, "Selecciona uno de los botones", Label);
+            GUIStyle labelStyle = new GUIStyle(GUI.skin.button);
+            labelStyle.fontSize = 16;
+            labelStyle.normal.textColor = Color.cyan;
+            GUI.Label(mLabel, "Selecciona uno de los botones", labelStyle);
 
-            GUIStyle Numero2 = new GUIStyle(GUI.skin.button);
-            Numero2.fontSize = 20;
-            Numero2.normal.textColor = Color.white;
-            Numero2.hover.textColor = Color.magenta;
+            GUIStyle buttonStyle = new GUIStyle(GUI.skin.button);
+            buttonStyle.fontSize = 20;
+            buttonStyle.normal.textColor = Color.white;
+            buttonStyle.hover.textColor = Color.magenta;
 
             Color color;
             ColorUtility.TryParseHtmlString("#9999FF", out color);
@@ -94,28 +94,28 @@ public class BotonControllerPronombres : MonoBehaviour, ITrackableEventHandler
 
             // The else-if chain acts on at most one button per event, and each branch activates
             // one model while deactivating the other three.
-            if (GUI.Button(mButtonNumeroTu, "Tu", Numero2))
+            if (GUI.Button(mButtonNumeroTu, "Tu", buttonStyle))
             {
                 model_Tu.SetActive(true);
                 model_ElElla.gameObject.SetActive(false);
                 model_Todos.gameObject.SetActive(false);
                 model_NosotrosDos.gameObject.SetActive(false);
             }
-            else if (GUI.Button(mButtonNumeroElElla, "El /Ella", Numero2))
+            else if (GUI.Button(mButtonNumeroElElla, "El /Ella", buttonStyle))
             {
                 model_Tu.SetActive(false);
                 model_ElElla.gameObject.SetActive(true);
                 model_Todos.gameObject.SetActive(false);
                 model_NosotrosDos.gameObject.SetActive(false);
             }
-            else if (GUI.Button(mButtonNumeroTodos, "Todos ", Numero2))
+            else if (GUI.Button(mButtonNumeroTodos, "Todos ", buttonStyle))
             {
                 model_Tu.SetActive(false);
                 model_ElElla.gameObject.SetActive(false);
                 model_Todos.gameObject.SetActive(true);
                 model_NosotrosDos.gameObject.SetActive(false);
             }
-            else if (GUI.Button(mButtonNumeroNosotrosDos, "Nosotros dos", Numero2))
+            else if (GUI.Button(mButtonNumeroNosotrosDos, "Nosotros dos", buttonStyle))
             {
                 model_Tu.SetActive(false);
                 model_ElElla.gameObject.SetActive(false);

@@ -77,15 +77,15 @@ public class BotonControllerSaludos : MonoBehaviour, ITrackableEventHandler
         if (mShowGUIButton)
         {
 
-            GUIStyle Label = new GUIStyle(GUI.skin.button);
-            Label.fontSize = 16;
-            Label.normal.textColor = Color.cyan;
-            GUI.Label(mLabel, "Selecciona uno de los botones", Label);
+            GUIStyle labelStyle = new GUIStyle(GUI.skin.button);
+            labelStyle.fontSize = 16;
+            labelStyle.normal.textColor = Color.cyan;
+            GUI.Label(mLabel, "Selecciona uno de los botones", labelStyle);
 
-            GUIStyle Numero2 = new GUIStyle(GUI.skin.button);
-            Numero2.fontSize = 20;
-            Numero2.normal.textColor = Color.white;
-            Numero2.hover.textColor = Color.magenta;
+            GUIStyle buttonStyle = new GUIStyle(GUI.skin.button);
+            buttonStyle.fontSize = 20;
+            buttonStyle.normal.textColor = Color.white;
+            buttonStyle.hover.textColor = Color.magenta;
 
             Color color;
             ColorUtility.TryParseHtmlString("#9999FF", out color);
@@ -94,28 +94,28 @@ public class BotonControllerSaludos : MonoBehaviour, ITrackableEventHandler
 
             // At most one branch runs per event, so exactly one greeting model ends up active
             // after a click.
-            if (GUI.Button(mButtonNumeroHola, "Hola", Numero2))
+            if (GUI.Button(mButtonNumeroHola, "Hola", buttonStyle))
             {
                 model_Hola.SetActive(true);
                 model_Gracias.gameObject.SetActive(false);
                 model_Nombre.gameObject.SetActive(false);
                 model_Adios.gameObject.SetActive(false);
             }
-            else if (GUI.Button(mButtonNumeroGracias, "Gracias", Numero2))
+            else if (GUI.Button(mButtonNumeroGracias, "Gracias", buttonStyle))
             {
                 model_Hola.SetActive(false);
                 model_Gracias.gameObject.SetActive(true);
                 model_Nombre.gameObject.SetActive(false);
                 model_Adios.gameObject.SetActive(false);
             }
-            else if (GUI.Button(mButtonNumeroNombre, "Mi Nombre es ", Numero2))
+            else if (GUI.Button(mButtonNumeroNombre, "Mi Nombre es ", buttonStyle))
             {
                 model_Hola.SetActive(false);
                 model_Gracias.gameObject.SetActive(false);
                 model_Nombre.gameObject.SetActive(true);
                 model_Adios.gameObject.SetActive(false);
             }
-            else if (GUI.Button(mButtonNumeroAdios, "Adiós", Numero2))
+            else if (GUI.Button(mButtonNumeroAdios, "Adiós", buttonStyle))
             {
                 model_Hola.SetActive(false);
                 model_Gracias.gameObject.SetActive(false);

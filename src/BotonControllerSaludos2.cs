@@ -77,15 +77,15 @@ public class BotonControllerSaludos2 : MonoBehaviour, ITrackableEventHandler
         if (mShowGUIButton)
         {
 
-            GUIStyle Label = new GUIStyle(GUI.skin.button);
-            Label.fontSize = 16;
-            Label.normal.textColor = Color.cyan;
-            GUI.Label(mLabel, "Selecciona uno de los botones", Label);
+            GUIStyle labelStyle = new GUIStyle(GUI.skin.button);
+            labelStyle.fontSize = 16;
+            labelStyle.normal.textColor = Color.cyan;
+            GUI.Label(mLabel, "Selecciona uno de los botones", labelStyle);
 
-            GUIStyle Numero2 = new GUIStyle(GUI.skin.button);
-            Numero2.fontSize = 20;
-            Numero2.normal.textColor = Color.white;
-            Numero2.hover.textColor = Color.magenta;
+            GUIStyle buttonStyle = new GUIStyle(GUI.skin.button);
+            buttonStyle.fontSize = 20;
+            buttonStyle.normal.textColor = Color.white;
+            buttonStyle.hover.textColor = Color.magenta;
 
             Color color;
             ColorUtility.TryParseHtmlString("#9999FF", out color);
@@ -94,28 +94,28 @@ public class BotonControllerSaludos2 : MonoBehaviour, ITrackableEventHandler
 
             // One branch at most per event; each branch activates its own model and deactivates
             // the other three.
-            if (GUI.Button(mButtonNumeroBuenosDias, "Buenos Días", Numero2))
+            if (GUI.Button(mButtonNumeroBuenosDias, "Buenos Días", buttonStyle))
             {
                 model_BuenosDias.SetActive(true);
                 model_BuenasTardes.gameObject.SetActive(false);
                 model_BuenasNoches.gameObject.SetActive(false);
                 model_Porfavor.gameObject.SetActive(false);
             }
-            else if (GUI.Button(mButtonNumeroBuenasTardes, "Buenas Tardes", Numero2))
+            else if (GUI.Button(mButtonNumeroBuenasTardes, "Buenas Tardes", buttonStyle))
             {
                 model_BuenosDias.SetActive(false);
                 model_BuenasTardes.gameObject.SetActive(true);
                 model_BuenasNoches.gameObject.SetActive(false);
                 model_Porfavor.gameObject.SetActive(false);
             }
-            else if (GUI.Button(mButtonNumeroBuenasNoches, "Buenas Noches", Numero2))
+            else if (GUI.Button(mButtonNumeroBuenasNoches, "Buenas Noches", buttonStyle))
             {
                 model_BuenosDias.SetActive(false);
                 model_BuenasTardes.gameObject.SetActive(false);
                 model_BuenasNoches.gameObject.SetActive(true);
                 model_Porfavor.gameObject.SetActive(false);
             }
-            else if (GUI.Button(mButtonNumeroPorfavor, "Por Favor", Numero2))
+            else if (GUI.Button(mButtonNumeroPorfavor, "Por Favor", buttonStyle))
             {
                 model_BuenosDias.SetActive(false);
                 model_BuenasTardes.gameObject.SetActive(false);

@@ -98,11 +98,11 @@ public class BotonLetrasTres : MonoBehaviour, ITrackableEventHandler
 			style2.normal.textColor = Color.white;
 			style2.hover.textColor = Color.magenta;
 			
-			Color UNO;
-			UNO = new Color();
-			ColorUtility.TryParseHtmlString("#DC73FF", out UNO);
+			Color backgroundColor;
+			backgroundColor = new Color();
+			ColorUtility.TryParseHtmlString("#DC73FF", out backgroundColor);
 			// This is set after the label is drawn, so the tint applies to the letter buttons.
-			GUI.backgroundColor = UNO;
+			GUI.backgroundColor = backgroundColor;
 			
 			// The chain is else-if, so one click activates one model and deactivates the other
 			// four.
